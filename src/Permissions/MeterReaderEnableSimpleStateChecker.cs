@@ -21,9 +21,8 @@ public class MeterReaderEnableSimpleStateChecker : ISimpleStateChecker<Permissio
     
     public async Task<bool> IsEnabledAsync(SimpleStateCheckerContext<PermissionDefinition> context)
     {
-        var enableModuleFeatureChecker = context.ServiceProvider.GetRequiredService<IFeatureChecker>();
+        var featureChecker = context.ServiceProvider.GetRequiredService<IFeatureChecker>();
 
-        var checkResult = await enableModuleFeatureChecker.IsEnabledAsync(_featureName);
-        return checkResult;
+        return await featureChecker.IsEnabledAsync(_featureName);
     }
 }
